@@ -1,0 +1,33 @@
+using UnityEngine;
+
+namespace com.ixvoto.menu.common
+{
+    /// <summary>
+    /// The game's saved settings; each volume is 1 (full) until first set.
+    /// </summary>
+    public static class HQPlayerPrefs
+    {
+        private const string MusicVolumeKey = "MusicVolume";
+        private const string EffectsVolumeKey = "EffectsVolume";
+
+        public static float GetMusicVolume()
+        {
+            return PlayerPrefs.GetFloat(MusicVolumeKey, 1f);
+        }
+
+        public static void SetMusicVolume(float volume)
+        {
+            PlayerPrefs.SetFloat(MusicVolumeKey, volume);
+        }
+
+        public static float GetEffectsVolume()
+        {
+            return PlayerPrefs.GetFloat(EffectsVolumeKey, 1f);
+        }
+
+        public static void SetEffectsVolume(float volume)
+        {
+            PlayerPrefs.SetFloat(EffectsVolumeKey, volume);
+        }
+    }
+}
